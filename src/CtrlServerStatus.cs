@@ -54,12 +54,11 @@ namespace PMS105Client
                 // Received messages go in the Down labels and sent ones (Dial) in the Up labels.
                 this.tslbDownCount.Text = this.session.MessagesCount.ToString();
                 // The size is in bytes and is shown in kilobytes, with separators from the current
-                // culture. For example, 1536 gives "1.5kb" and 2621440 gives "2,560kb". Zero gives
-                // "kb" alone, because '#' prints no digit for zero.
-                this.tslbDownSize.Text = string.Format("{0:#,###.##}kb", this.session.MessagesSize / 1024f);
+                // culture. For example, 1536 gives "1.5kb", 2621440 gives "2,560kb" and zero "0kb".
+                this.tslbDownSize.Text = string.Format("{0:#,##0.##}kb", this.session.MessagesSize / 1024f);
 
                 this.tslbUpCount.Text = this.session.DialCount.ToString();
-                this.tslbUpSize.Text = string.Format("{0:#,###.##}kb", this.session.DialSize / 1024f);
+                this.tslbUpSize.Text = string.Format("{0:#,##0.##}kb", this.session.DialSize / 1024f);
 
                 this.tslbFromTime.Text = WSClient.startTime.ToString("dd-MMM-yyyy HH:mm:ss");
                 this.tslbToTime.Text = DateTime.Now.ToString("dd-MMM-yyyy HH:mm:ss");
@@ -75,6 +74,7 @@ namespace PMS105Client
 
         private void tsbRefresh_Click(object sender, EventArgs e)
         {
+            this.session.Refresh();
         }
 
         private void tsbLicense_Click(object sender, EventArgs e)

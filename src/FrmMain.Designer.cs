@@ -36,6 +36,7 @@ namespace PMS105Client
 			this.tsbUserPhoto = new System.Windows.Forms.ToolStripButton();
 			this.tslUserName = new System.Windows.Forms.ToolStripLabel();
 			this.tableLayoutPanel6 = new System.Windows.Forms.TableLayoutPanel();
+			this.pbParkingLogo = new System.Windows.Forms.PictureBox();
 			this.ctrlServerStatus = new PMS105Client.CtrlServerStatus();
 			this.tableLayoutPanel1.SuspendLayout();
 			this.tabMainTabs.SuspendLayout();
@@ -191,6 +192,7 @@ namespace PMS105Client
 			this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 50F));
 			this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 75F));
 			this.tableLayoutPanel7.Controls.Add(this.toolStrip1, 0, 0);
+			this.tableLayoutPanel7.Controls.Add(this.pbParkingLogo, 1, 0);
 			this.tableLayoutPanel7.Controls.Add(this.tableLayoutPanel6, 2, 0);
 			this.tableLayoutPanel7.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.tableLayoutPanel7.Location = new System.Drawing.Point(3, 757);
@@ -232,6 +234,7 @@ namespace PMS105Client
 			this.tsbPassword.Name = "tsbPassword";
 			this.tsbPassword.Size = new System.Drawing.Size(23, 31);
 			this.tsbPassword.Text = "تغير كلمة المرور";
+			this.tsbPassword.Click += new System.EventHandler(this.tsbPassword_Click);
 			// 
 			// tsbUserPhoto
 			// 
@@ -260,6 +263,14 @@ namespace PMS105Client
 			this.tableLayoutPanel6.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
 			this.tableLayoutPanel6.Size = new System.Drawing.Size(785, 28);
 			this.tableLayoutPanel6.TabIndex = 5;
+			// 
+			// pbParkingLogo
+			// 
+			this.pbParkingLogo.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.pbParkingLogo.Image = global::PMS105Client.Properties.Resources.parking;
+			this.pbParkingLogo.Name = "pbParkingLogo";
+			this.pbParkingLogo.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+			this.pbParkingLogo.Click += new System.EventHandler(this.pbParkingLogo_Click);
 			// 
 			// ctrlServerStatus
 			// 
@@ -312,5 +323,6 @@ namespace PMS105Client
 		private System.Windows.Forms.ToolStripButton tsbPassword;
 		private System.Windows.Forms.TabPage tabReservedCards;
 		private System.Windows.Forms.TabPage tabSettings;
+		private System.Windows.Forms.PictureBox pbParkingLogo;
 	}
 }

@@ -236,6 +236,11 @@ namespace PMS105Client
             }
         }
 
+        private void tsbPassword_Click(object sender, EventArgs e)
+        {
+            new FrmPassword().ShowDialog(this);
+        }
+
         private void pbParkingLogo_Click(object sender, EventArgs e)
         {
             //test printer

@@ -1,0 +1,50 @@
+using System.Windows.Forms;
+
+namespace PMS105Client
+{
+    partial class CtrlReservedCards
+    {
+        private void InitializeComponent()
+        {
+            this.flowLayoutPanel1 = new FlowLayoutPanel();
+            this.numCard = new NumericUpDown();
+            this.btnFind = new Button();
+            this.btnSave = new Button();
+            this.lblMessage = new Label();
+            this.gridCards = new DataGridView();
+            this.flowLayoutPanel1.SuspendLayout();
+            this.SuspendLayout();
+            this.flowLayoutPanel1.AutoSize = true;
+            this.flowLayoutPanel1.Controls.AddRange(new Control[] { this.numCard, this.btnFind, this.btnSave, this.lblMessage });
+            this.flowLayoutPanel1.Dock = DockStyle.Top;
+            this.numCard.Maximum = uint.MaxValue;
+            this.numCard.Name = "numCard";
+            this.btnFind.AutoSize = true;
+            this.btnFind.Name = "btnFind";
+            this.btnFind.Text = "بحث";
+            this.btnFind.Click += new System.EventHandler(this.btnFind_Click);
+            this.btnSave.AutoSize = true;
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Text = "حفظ البطاقة المختارة";
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+            this.lblMessage.AutoSize = true;
+            this.lblMessage.Name = "lblMessage";
+            this.gridCards.Dock = DockStyle.Fill;
+            this.gridCards.Name = "gridCards";
+            this.Controls.Add(this.gridCards);
+            this.Controls.Add(this.flowLayoutPanel1);
+            this.Name = "CtrlReservedCards";
+            this.flowLayoutPanel1.ResumeLayout(false);
+            this.flowLayoutPanel1.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private FlowLayoutPanel flowLayoutPanel1;
+        private NumericUpDown numCard;
+        private Button btnFind;
+        private Button btnSave;
+        private Label lblMessage;
+        private DataGridView gridCards;
+    }
+}
