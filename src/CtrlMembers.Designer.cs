@@ -47,11 +47,13 @@ namespace PMS105Client
             this.btnPayments.Click += new System.EventHandler(this.btnPayments_Click);
             this.lblMessage.AutoSize = true;
             this.lblMessage.Name = "lblMessage";
+            this.gridMembers.AllowUserToAddRows = false;
             this.gridMembers.Dock = DockStyle.Top;
             this.gridMembers.Height = 250;
             this.gridMembers.Name = "gridMembers";
             this.gridMembers.ReadOnly = true;
             this.gridMembers.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.gridCredits.AllowUserToAddRows = false;
             this.gridCredits.Dock = DockStyle.Fill;
             this.gridCredits.Name = "gridCredits";
             this.gridCredits.ReadOnly = true;

@@ -9,13 +9,15 @@ namespace PMS105Client
             this.flowLayoutPanel1 = new FlowLayoutPanel();
             this.numCard = new NumericUpDown();
             this.btnFind = new Button();
+            this.btnNew = new Button();
             this.btnSave = new Button();
             this.lblMessage = new Label();
             this.gridCards = new DataGridView();
+            this.pgCard = new PropertyGrid();
             this.flowLayoutPanel1.SuspendLayout();
             this.SuspendLayout();
             this.flowLayoutPanel1.AutoSize = true;
-            this.flowLayoutPanel1.Controls.AddRange(new Control[] { this.numCard, this.btnFind, this.btnSave, this.lblMessage });
+            this.flowLayoutPanel1.Controls.AddRange(new Control[] { this.numCard, this.btnFind, this.btnNew, this.btnSave, this.lblMessage });
             this.flowLayoutPanel1.Dock = DockStyle.Top;
             this.numCard.Maximum = uint.MaxValue;
             this.numCard.Name = "numCard";
@@ -23,15 +25,26 @@ namespace PMS105Client
             this.btnFind.Name = "btnFind";
             this.btnFind.Text = "بحث";
             this.btnFind.Click += new System.EventHandler(this.btnFind_Click);
+            this.btnNew.AutoSize = true;
+            this.btnNew.Name = "btnNew";
+            this.btnNew.Text = "بطاقة جديدة";
+            this.btnNew.Click += new System.EventHandler(this.btnNew_Click);
             this.btnSave.AutoSize = true;
             this.btnSave.Name = "btnSave";
-            this.btnSave.Text = "حفظ البطاقة المختارة";
+            this.btnSave.Text = "حفظ";
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             this.lblMessage.AutoSize = true;
             this.lblMessage.Name = "lblMessage";
+            this.gridCards.AllowUserToAddRows = false;
             this.gridCards.Dock = DockStyle.Fill;
             this.gridCards.Name = "gridCards";
+            this.gridCards.ReadOnly = true;
+            this.gridCards.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.pgCard.Dock = DockStyle.Right;
+            this.pgCard.Name = "pgCard";
+            this.pgCard.Width = 350;
             this.Controls.Add(this.gridCards);
+            this.Controls.Add(this.pgCard);
             this.Controls.Add(this.flowLayoutPanel1);
             this.Name = "CtrlReservedCards";
             this.flowLayoutPanel1.ResumeLayout(false);
@@ -43,8 +56,10 @@ namespace PMS105Client
         private FlowLayoutPanel flowLayoutPanel1;
         private NumericUpDown numCard;
         private Button btnFind;
+        private Button btnNew;
         private Button btnSave;
         private Label lblMessage;
         private DataGridView gridCards;
+        private PropertyGrid pgCard;
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Windows.Forms;
 using PMS105CL;
 using PMS105CL.Provider.Nodes;
@@ -21,11 +20,18 @@ namespace PMS105Client
                 if (Visible)
                     LoadCards();
             };
+            gridCards.SelectionChanged += (sender, e) => pgCard.SelectedObject = gridCards.CurrentRow?.DataBoundItem;
         }
 
         void LoadCards()
         {
-            FrmMain.session.GetReservedCards(this.Reply(r => gridCards.DataSource = new BindingList<ReservedCardNode>(r.response.JsonParse<List<ReservedCardNode>>() ?? new List<ReservedCardNode>())));
+            FrmMain.session.GetReservedCards(this.Reply(r => gridCards.DataSource = r.response.JsonParse<List<ReservedCardNode>>()));
+        }
+
+        // Mono's DataGridView fails on rows added to a bound grid, so a new card is made here and edited beside it.
+        private void btnNew_Click(object sender, EventArgs e)
+        {
+            pgCard.SelectedObject = new ReservedCardNode { start_date = DateTime.Today, end_date = DateTime.Today };
         }
 
         private void btnFind_Click(object sender, EventArgs e)
@@ -35,16 +41,14 @@ namespace PMS105Client
                 var found = r.response.JsonParse<ReservedCardNode>();
                 lblMessage.Text = found == null ? "لا توجد بطاقة بهذا الرقم" : $"{found.card}  {found.name}  {found.start_date:d} - {found.end_date:d}";
                 foreach (DataGridViewRow row in gridCards.Rows)
-                    if ((row.DataBoundItem as ReservedCardNode)?.id == found?.id)
+                    if (((ReservedCardNode)row.DataBoundItem).id == found?.id)
                         gridCards.CurrentCell = row.Cells[0];
             }));
         }
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            gridCards.EndEdit();
-            var rCard = gridCards.CurrentRow?.DataBoundItem as ReservedCardNode;
-            if (rCard == null)
+            if (!(pgCard.SelectedObject is ReservedCardNode rCard))
                 return;
             var session = FrmMain.session;
             session.IsReservedIntersected(rCard, this.Reply(r =>

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Windows.Forms;
 using PMS105CL;
 using PMS105CL.Provider.Nodes;
@@ -21,17 +20,23 @@ namespace PMS105Client
                 if (Visible)
                     LoadUsers();
             };
+            gridUsers.SelectionChanged += (sender, e) => pgUser.SelectedObject = gridUsers.CurrentRow?.DataBoundItem;
         }
 
         void LoadUsers()
         {
-            FrmMain.session.GetUsers(this.Reply(r => gridUsers.DataSource = new BindingList<UserNode>(r.response.JsonParse<List<UserNode>>() ?? new List<UserNode>())));
+            FrmMain.session.GetUsers(this.Reply(r => gridUsers.DataSource = r.response.JsonParse<List<UserNode>>()));
+        }
+
+        // Mono's DataGridView fails on rows added to a bound grid, so a new user is made here and edited beside it.
+        private void btnNew_Click(object sender, EventArgs e)
+        {
+            pgUser.SelectedObject = new UserNode();
         }
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            gridUsers.EndEdit();
-            var user = gridUsers.CurrentRow?.DataBoundItem as UserNode;
+            var user = pgUser.SelectedObject as UserNode;
             if (string.IsNullOrEmpty(user?.user_name))
             {
                 lblMessage.Text = "أدخل اسم المستخدم";

@@ -1,0 +1,368 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using PMS105CL;
+using PMS105CL.Provider.Nodes;
+using Xunit;
+using static PMS105Client.Tests.Ui;
+
+namespace PMS105Client.Tests
+{
+    public class ClientTests
+    {
+        [Fact]
+        public void Session_connects_to_the_server()
+        {
+            Run(() =>
+            {
+                var connected = false;
+                Session.Disconnect();
+                Session.OnConnected += () => connected = true;
+                Session.Connect();
+                Until(() => connected && Session.IsConnected);
+            });
+        }
+
+        [Fact]
+        public void Login_dialog_reads_the_rights_of_the_user_and_logout_clears_the_token()
+        {
+            Run(() =>
+            {
+                LoginAs("*", "*");
+                var login = FrmMain.login;
+                Call(login, "CreateHandle");
+                SetText(login, "txtUser", "admin");
+                SetText(login, "txtPassword", "admin");
+                Click(login, "btnLogin");
+                Until(() => login.AUTHO_CASHIER_TELLER && login.AUTHO_EDIT_USERS && login.AUTHO_SETTINGS_PANEL && login.AUTHO_GATES);
+
+                AwaitLogin(() => Session.Logout());
+                Assert.False(login.IsAuthenticated);
+                Assert.False(login.AUTHO_CASHIER_TELLER);
+
+                SetText(login, "txtPassword", "wrong");
+                Click(login, "btnLogin");
+                Until(() => Text(login, "lblMessage") == "اسم المستخدم أو كلمة المرور خطأ");
+                Assert.False(login.IsAuthenticated);
+            });
+        }
+
+        [Fact]
+        public void Empty_input_is_refused_with_a_message_and_sends_nothing()
+        {
+            Run(() =>
+            {
+                LoginAs("admin", "admin");
+                var sent = Session.DialCount;
+                var login = FrmMain.login;
+                SetText(login, "txtUser", "admin");
+                SetText(login, "txtPassword", "");
+                Click(login, "btnLogin");
+                var member = new FrmMemberData(new CashierNode { card = 55 });
+                Click(member, "btnSave");
+                var cashier = new CtrlCashier();
+                cashier.HandleShortcut(Keys.F1);
+                Assert.Equal("أدخل رقم التذكرة", Text(cashier, "lblMessage"));
+                cashier.HandleShortcut(Keys.F3);
+                var gates = new CtrlGates();
+                Click(gates, "btnPrint");
+                var users = new CtrlUsers();
+                Click(users, "btnSave");
+                var license = new FrmLicense();
+                Click(license, "btnActivate");
+                var password = new FrmPassword();
+                Click(password, "btnSave");
+
+                Assert.Equal(sent, Session.DialCount);
+                foreach (var screen in new Control[] { login, member, cashier, gates, users, license, password })
+                    Assert.NotEqual("", Text(screen, "lblMessage"));
+            });
+        }
+
+        [Fact]
+        public void A_user_saved_in_the_users_tab_logs_in_with_only_the_cashier_and_about_tabs()
+        {
+            Run(() =>
+            {
+                LoginAs("admin", "admin");
+                var users = new CtrlUsers();
+                users.Init();
+                Shown(users);
+                Click(users, "btnNew");
+                var user = (UserNode)Field<PropertyGrid>(users, "pgUser").SelectedObject;
+                user.user_name = "teller";
+                user.password = "t1";
+                user.cashier_teller = true;
+                Click(users, "btnSave");
+                Until(() => Server.users.Any(u => u.user_name == "teller"));
+
+                var login = FrmMain.login;
+                Call(login, "CreateHandle");
+                SetText(login, "txtUser", "teller");
+                SetText(login, "txtPassword", "t1");
+                Click(login, "btnLogin");
+                Until(() => login.AUTHO_CASHIER_TELLER);
+                Assert.False(login.AUTHO_EDIT_USERS);
+
+                var main = new FrmMain();
+                Call(main, "ShowAuthenticatedMode");
+                var tabs = Field<TabControl>(main, "tabMainTabs").TabPages.Cast<TabPage>().Select(t => t.Name);
+                Assert.Equal(new[] { "tabCashier", "tabCtrlAbout" }, tabs.OrderBy(n => n));
+            });
+        }
+
+        [Fact]
+        public void Licence_is_not_verified_its_statement_is_read_and_activation_is_refused()
+        {
+            Run(() =>
+            {
+                LoginAs("admin", "admin");
+                bool? verified = null;
+                Action<bool> onVerification = v => verified = v;
+                Session.OnVerificationChanged += onVerification;
+                Session.Verify();
+                Until(() => verified == false);
+                Session.OnVerificationChanged -= onVerification;
+
+                Session.License();
+                Until(() => !string.IsNullOrEmpty(Session.LicenseStatement) && !string.IsNullOrEmpty(Session.LicenseRequest));
+                var license = new FrmLicense();
+                license.Show();
+                license.Init(Session.LicenseStatement, Session.LicenseRequest);
+                Assert.Equal(Session.LicenseRequest, Text(license, "txtRequest"));
+                SetText(license, "txtKey", "ABCD-1234");
+                Click(license, "btnActivate");
+                Until(() => Text(license, "lblMessage").EndsWith("refused"));
+            });
+        }
+
+        [Fact]
+        public void A_server_state_other_than_ok_is_an_error_and_sizes_read_in_kb()
+        {
+            Run(() =>
+            {
+                LoginAs("admin", "admin");
+                Server.state = "controller offline";
+                Session.Refresh();
+                Until(() => Session.ServerError);
+                Server.state = "ok";
+                Session.Refresh();
+                Until(() => !Session.ServerError);
+
+                var status = new CtrlServerStatus();
+                var client = new WSClient();
+                SetField(status, "session", client);
+                status.UpdateInfSafe();
+                Assert.Equal("0kb", Text(status, "tslbUpSize"));
+                SetField(client, "messagesSize", 1536L);
+                status.UpdateInfSafe();
+                Assert.Equal("1.5kb", Text(status, "tslbDownSize"));
+            });
+        }
+
+        [Fact]
+        public void Cashier_looks_up_a_ticket_typed_anywhere_and_pays_it()
+        {
+            Run(() =>
+            {
+                LoginAs("admin", "admin");
+                Server.ConsoleLine("issued 3001");
+                var cashier = Shown(new CtrlCashier());
+                cashier.Init();
+                foreach (var c in "3001")
+                    cashier.HandleTextInput(c);
+                cashier.HandleShortcut(Keys.F1);
+                Until(() => Text(cashier, "lblDue") == "المبلغ المستحق: " + Server.configs.hour_price);
+                cashier.HandleShortcut(Keys.F3);
+                Until(() => Server.tickets.Single(t => t.ticket == "3001").paid);
+            });
+        }
+
+        [Fact]
+        public void Cashier_adds_the_lost_ticket_fine_and_reports_an_unknown_ticket()
+        {
+            Run(() =>
+            {
+                LoginAs("admin", "admin");
+                Server.ConsoleLine("issued 3002");
+                var cashier = Shown(new CtrlCashier());
+                cashier.Init();
+                cashier.HandleTextInput('3');
+                "002".ToList().ForEach(cashier.HandleTextInput);
+                cashier.HandleShortcut(Keys.F2);
+                Until(() => Text(cashier, "lblFine") == "الغرامة: " + Server.configs.lost_ticket_fine + " lost");
+
+                cashier.HandleShortcut(Keys.F5);
+                "9999".ToList().ForEach(cashier.HandleTextInput);
+                cashier.HandleShortcut(Keys.F1);
+                Until(() => Text(cashier, "lblMessage") == "تذكرة غير معروفة: 9999");
+                var sent = Session.DialCount;
+                cashier.HandleShortcut(Keys.F3);
+                Assert.Equal(sent, Session.DialCount);
+            });
+        }
+
+        [Fact]
+        public void Gates_list_pushed_events_and_open_the_chosen_gate()
+        {
+            Run(() =>
+            {
+                LoginAs("admin", "admin");
+                Gates.Load();
+                var gates = Shown(new CtrlGates());
+                gates.Init();
+                Server.ConsoleLine("enter 2001");
+                Until(() => Field<ListBox>(gates, "lstEvents").Items.Cast<string>().Any(line => line.EndsWith("enter  2001")));
+
+                Field<ComboBox>(gates, "cmbGates").SelectedIndex = 1;
+                Click(gates, "btnOpen");
+                Until(() => Text(gates, "lblMessage") == "openbarrier " + Gates.List[1].ctr_ip + ": done");
+            });
+        }
+
+        [Fact]
+        public void A_member_saved_from_the_member_form_is_listed()
+        {
+            Run(() =>
+            {
+                LoginAs("admin", "admin");
+                var form = new FrmMemberData(new CashierNode { card = 4455 });
+                form.Show();
+                SetText(form, "txtFirstName", "Sara");
+                Click(form, "btnSave");
+                Until(() => form.saved);
+                Assert.False(form.member.IsNew);
+
+                var members = Shown(new CtrlMembers());
+                members.Init();
+                members.Loadmembers(true);
+                Until(() => Field<DataGridView>(members, "gridMembers").Rows.Cast<DataGridViewRow>()
+                    .Any(r => r.DataBoundItem is MemberNode m && m.card == 4455 && m.first_name == "Sara"));
+            });
+        }
+
+        [Fact]
+        public void A_credit_paid_in_two_amounts_shows_the_sum_and_both_payments()
+        {
+            Run(() =>
+            {
+                LoginAs("admin", "admin");
+                Server.members.Add(new MemberNode { id = 9077, card = 77, first_name = "Omar" });
+                var members = Shown(new CtrlMembers());
+                members.Init();
+                members.Loadmembers(false);
+                var grid = Field<DataGridView>(members, "gridMembers");
+                var credits = Field<DataGridView>(members, "gridCredits");
+                Until(() => grid.Rows.Count > 0);
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => ((MemberNode)r.DataBoundItem).card == 77).Cells[0];
+                var amount = Field<NumericUpDown>(members, "numAmount");
+
+                var sent = Session.DialCount;
+                Click(members, "btnAddCredit");
+                Assert.Equal(sent, Session.DialCount);
+                Assert.Equal("أدخل المبلغ", Text(members, "lblMessage"));
+
+                amount.Value = 100;
+                Click(members, "btnAddCredit");
+                Until(() => credits.Rows.Count == 1);
+                amount.Value = 30;
+                Click(members, "btnPay");
+                Until(() => ((GVCreditNode)credits.Rows[0].DataBoundItem).paid == 30);
+                amount.Value = 20;
+                Click(members, "btnPay");
+                Until(() => ((GVCreditNode)credits.Rows[0].DataBoundItem).paid == 50);
+                Click(members, "btnPayments");
+                Until(() => Field<ListBox>(members, "lstPayments").Items.Count == 2);
+            });
+        }
+    
+        static void SaveCard(CtrlReservedCards cards, uint card, DateTime start, DateTime end, string message)
+        {
+            Click(cards, "btnNew");
+            var node = (ReservedCardNode)Field<PropertyGrid>(cards, "pgCard").SelectedObject;
+            node.card = card;
+            node.name = "Holder " + card;
+            node.start_date = start;
+            node.end_date = end;
+            Click(cards, "btnSave");
+            Until(() => Text(cards, "lblMessage") == message);
+        }
+
+        static CtrlReservedCards ShownCards()
+        {
+            LoginAs("admin", "admin");
+            var cards = new CtrlReservedCards();
+            cards.Init();
+            return Shown(cards);
+        }
+
+        [Fact]
+        public void A_saved_subscription_card_is_found_by_its_number()
+        {
+            Run(() =>
+            {
+                var cards = ShownCards();
+                SaveCard(cards, 501, new DateTime(2027, 1, 1), new DateTime(2027, 1, 31), "تم حفظ البطاقة 501");
+                Field<NumericUpDown>(cards, "numCard").Value = 501;
+                Click(cards, "btnFind");
+                Until(() => Text(cards, "lblMessage").StartsWith("501  Holder 501"));
+            });
+        }
+
+        [Fact]
+        public void Only_an_overlapping_period_of_the_same_card_is_refused()
+        {
+            Run(() =>
+            {
+                var cards = ShownCards();
+                SaveCard(cards, 601, new DateTime(2027, 1, 1), new DateTime(2027, 1, 31), "تم حفظ البطاقة 601");
+                SaveCard(cards, 602, new DateTime(2027, 1, 10), new DateTime(2027, 2, 10), "تم حفظ البطاقة 602");
+                SaveCard(cards, 601, new DateTime(2027, 1, 15), new DateTime(2027, 2, 15), "هذه الفترة تتداخل مع اشتراك آخر لنفس البطاقة");
+                SaveCard(cards, 601, new DateTime(2027, 2, 1), new DateTime(2027, 2, 28), "تم حفظ البطاقة 601");
+                Assert.Equal(3, Server.rcards.Count(r => r.card >= 601));
+            });
+        }
+
+        [Fact]
+        public void The_hour_price_saved_in_settings_is_what_the_cashier_charges()
+        {
+            Run(() =>
+            {
+                LoginAs("admin", "admin");
+                var settings = new CtrlSettings();
+                settings.Init();
+                Shown(settings);
+                var configs = Field<PropertyGrid>(settings, "pgConfigs");
+                Until(() => configs.SelectedObject != null);
+                ((PMSConfigs)configs.SelectedObject).hour_price = 7;
+                Click(settings, "btnSave");
+                Until(() => Server.configs.hour_price == 7);
+
+                Server.ConsoleLine("issued 4001");
+                CashierNode due = null;
+                Session.GetCashier("4001", 0, (req, res) => due = res.response.JsonParse<CashierNode>());
+                Until(() => due?.due_money == 7);
+            });
+        }
+
+        [Fact]
+        public void Insiders_and_ticket_history_answer_from_the_recorded_tickets()
+        {
+            Run(() =>
+            {
+                LoginAs("admin", "admin");
+                foreach (var line in new[] { "issued 5001", "issued 5002", "enter 5001", "enter 5002", "exit 5001" })
+                    Server.ConsoleLine(line);
+                List<PmsServer.Ticket> insiders = null, history = null;
+                Session.GetInsiders((req, res) => insiders = res.response.JsonParse<List<PmsServer.Ticket>>());
+                Session.GetTicketHistory(1, (req, res) => history = res.response.JsonParse<List<PmsServer.Ticket>>());
+                Until(() => insiders != null && history != null);
+                Assert.Contains(insiders, t => t.ticket == "5002");
+                Assert.DoesNotContain(insiders, t => t.ticket == "5001");
+                Assert.Contains(history, t => t.ticket == "5001");
+                Assert.Contains(history, t => t.ticket == "5002");
+            });
+        }
+    }
+}
