@@ -39,6 +39,7 @@ namespace PMS105Client
             this.lblMessage.Name = "lblMessage";
             this.lstEvents.Dock = DockStyle.Fill;
             this.lstEvents.Name = "lstEvents";
+            this.lstEvents.RightToLeft = RightToLeft.No;
             this.Controls.Add(this.lstEvents);
             this.Controls.Add(this.flowLayoutPanel1);
             this.Name = "CtrlGates";

@@ -60,6 +60,7 @@ namespace PMS105Client
             this.gridCredits.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.lstPayments.Dock = DockStyle.Right;
             this.lstPayments.Name = "lstPayments";
+            this.lstPayments.RightToLeft = RightToLeft.No;
             this.lstPayments.Width = 250;
             this.Controls.Add(this.gridCredits);
             this.Controls.Add(this.lstPayments);
