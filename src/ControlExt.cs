@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 using PMS105CL;
 
@@ -11,6 +12,18 @@ namespace PMS105Client
 
         public static void SetInvisible(this TabPage tab)
             => (tab.Parent as TabControl)?.TabPages.Remove(tab);
+
+        /// <summary>
+        /// Makes a column for each browsable property of the node once, so that a new DataSource keeps them:
+        /// Mono's DataGridView fails in a resize after it generates columns for a DataSource.
+        /// </summary>
+        public static void BindColumns<T>(this DataGridView grid)
+        {
+            grid.AutoGenerateColumns = false;
+            foreach (PropertyDescriptor property in TypeDescriptor.GetProperties(typeof(T)))
+                if (property.IsBrowsable)
+                    grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = property.Name, HeaderText = property.Name });
+        }
 
         /// <summary>
         /// A reply handler that runs the action on the control's thread, since replies arrive on the socket's thread.

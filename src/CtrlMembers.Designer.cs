@@ -9,7 +9,7 @@ namespace PMS105Client
             this.flowLayoutPanel1 = new FlowLayoutPanel();
             this.btnNew = new Button();
             this.btnEdit = new Button();
-            this.numAmount = new NumericUpDown();
+            this.txtAmount = new TextBox();
             this.btnAddCredit = new Button();
             this.btnPay = new Button();
             this.btnPayments = new Button();
@@ -20,7 +20,7 @@ namespace PMS105Client
             this.flowLayoutPanel1.SuspendLayout();
             this.SuspendLayout();
             this.flowLayoutPanel1.AutoSize = true;
-            this.flowLayoutPanel1.Controls.AddRange(new Control[] { this.btnNew, this.btnEdit, this.numAmount, this.btnAddCredit, this.btnPay, this.btnPayments, this.lblMessage });
+            this.flowLayoutPanel1.Controls.AddRange(new Control[] { this.btnNew, this.btnEdit, this.txtAmount, this.btnAddCredit, this.btnPay, this.btnPayments, this.lblMessage });
             this.flowLayoutPanel1.Dock = DockStyle.Top;
             this.btnNew.AutoSize = true;
             this.btnNew.Name = "btnNew";
@@ -30,9 +30,7 @@ namespace PMS105Client
             this.btnEdit.Name = "btnEdit";
             this.btnEdit.Text = "تعديل";
             this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
-            this.numAmount.DecimalPlaces = 2;
-            this.numAmount.Maximum = 1000000;
-            this.numAmount.Name = "numAmount";
+            this.txtAmount.Name = "txtAmount";
             this.btnAddCredit.AutoSize = true;
             this.btnAddCredit.Name = "btnAddCredit";
             this.btnAddCredit.Text = "إضافة رصيد";
@@ -52,11 +50,13 @@ namespace PMS105Client
             this.gridMembers.Height = 250;
             this.gridMembers.Name = "gridMembers";
             this.gridMembers.ReadOnly = true;
+            this.gridMembers.RightToLeft = RightToLeft.No;
             this.gridMembers.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.gridCredits.AllowUserToAddRows = false;
             this.gridCredits.Dock = DockStyle.Fill;
             this.gridCredits.Name = "gridCredits";
             this.gridCredits.ReadOnly = true;
+            this.gridCredits.RightToLeft = RightToLeft.No;
             this.gridCredits.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.lstPayments.Dock = DockStyle.Right;
             this.lstPayments.Name = "lstPayments";
@@ -76,7 +76,7 @@ namespace PMS105Client
         private FlowLayoutPanel flowLayoutPanel1;
         private Button btnNew;
         private Button btnEdit;
-        private NumericUpDown numAmount;
+        private TextBox txtAmount;
         private Button btnAddCredit;
         private Button btnPay;
         private Button btnPayments;

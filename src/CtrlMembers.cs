@@ -11,6 +11,8 @@ namespace PMS105Client
         public CtrlMembers()
         {
             InitializeComponent();
+            gridMembers.BindColumns<MemberNode>();
+            gridCredits.BindColumns<GVCreditNode>();
         }
 
         public void Init()
@@ -66,7 +68,7 @@ namespace PMS105Client
 
         bool ReadAmount(out double amount)
         {
-            amount = (double)numAmount.Value;
+            double.TryParse(txtAmount.Text, out amount);
             lblMessage.Text = amount == 0 ? "أدخل المبلغ" : "";
             return amount != 0;
         }

@@ -7,7 +7,7 @@ namespace PMS105Client
         private void InitializeComponent()
         {
             this.flowLayoutPanel1 = new FlowLayoutPanel();
-            this.numCard = new NumericUpDown();
+            this.txtCard = new TextBox();
             this.btnFind = new Button();
             this.btnNew = new Button();
             this.btnSave = new Button();
@@ -17,10 +17,9 @@ namespace PMS105Client
             this.flowLayoutPanel1.SuspendLayout();
             this.SuspendLayout();
             this.flowLayoutPanel1.AutoSize = true;
-            this.flowLayoutPanel1.Controls.AddRange(new Control[] { this.numCard, this.btnFind, this.btnNew, this.btnSave, this.lblMessage });
+            this.flowLayoutPanel1.Controls.AddRange(new Control[] { this.txtCard, this.btnFind, this.btnNew, this.btnSave, this.lblMessage });
             this.flowLayoutPanel1.Dock = DockStyle.Top;
-            this.numCard.Maximum = uint.MaxValue;
-            this.numCard.Name = "numCard";
+            this.txtCard.Name = "txtCard";
             this.btnFind.AutoSize = true;
             this.btnFind.Name = "btnFind";
             this.btnFind.Text = "بحث";
@@ -39,6 +38,7 @@ namespace PMS105Client
             this.gridCards.Dock = DockStyle.Fill;
             this.gridCards.Name = "gridCards";
             this.gridCards.ReadOnly = true;
+            this.gridCards.RightToLeft = RightToLeft.No;
             this.gridCards.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.pgCard.Dock = DockStyle.Right;
             this.pgCard.Name = "pgCard";
@@ -54,7 +54,7 @@ namespace PMS105Client
         }
 
         private FlowLayoutPanel flowLayoutPanel1;
-        private NumericUpDown numCard;
+        private TextBox txtCard;
         private Button btnFind;
         private Button btnNew;
         private Button btnSave;

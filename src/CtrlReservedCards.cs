@@ -11,6 +11,7 @@ namespace PMS105Client
         public CtrlReservedCards()
         {
             InitializeComponent();
+            gridCards.BindColumns<ReservedCardNode>();
         }
 
         public void Init()
@@ -36,7 +37,8 @@ namespace PMS105Client
 
         private void btnFind_Click(object sender, EventArgs e)
         {
-            FrmMain.session.GetReservedCard((uint)numCard.Value, this.Reply(r =>
+            uint.TryParse(txtCard.Text, out uint card);
+            FrmMain.session.GetReservedCard(card, this.Reply(r =>
             {
                 var found = r.response.JsonParse<ReservedCardNode>();
                 lblMessage.Text = found == null ? "لا توجد بطاقة بهذا الرقم" : $"{found.card}  {found.name}  {found.start_date:d} - {found.end_date:d}";

@@ -31,6 +31,7 @@ namespace PMS105Client
             this.gridUsers.Dock = DockStyle.Fill;
             this.gridUsers.Name = "gridUsers";
             this.gridUsers.ReadOnly = true;
+            this.gridUsers.RightToLeft = RightToLeft.No;
             this.gridUsers.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.pgUser.Dock = DockStyle.Right;
             this.pgUser.Name = "pgUser";

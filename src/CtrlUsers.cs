@@ -11,6 +11,7 @@ namespace PMS105Client
         public CtrlUsers()
         {
             InitializeComponent();
+            gridUsers.BindColumns<UserNode>();
         }
 
         public void Init()

@@ -14,12 +14,12 @@ namespace PMS105Client
             this.lblPhone = new Label();
             this.txtPhone = new TextBox();
             this.lblCard = new Label();
-            this.numCard = new NumericUpDown();
+            this.txtCard = new TextBox();
             this.btnSave = new Button();
             this.lblMessage = new Label();
             this.flowLayoutPanel1.SuspendLayout();
             this.SuspendLayout();
-            this.flowLayoutPanel1.Controls.AddRange(new Control[] { this.lblFirstName, this.txtFirstName, this.lblLastName, this.txtLastName, this.lblPhone, this.txtPhone, this.lblCard, this.numCard, this.btnSave, this.lblMessage });
+            this.flowLayoutPanel1.Controls.AddRange(new Control[] { this.lblFirstName, this.txtFirstName, this.lblLastName, this.txtLastName, this.lblPhone, this.txtPhone, this.lblCard, this.txtCard, this.btnSave, this.lblMessage });
             this.flowLayoutPanel1.Dock = DockStyle.Fill;
             this.flowLayoutPanel1.FlowDirection = FlowDirection.TopDown;
             this.flowLayoutPanel1.Padding = new Padding(10);
@@ -37,9 +37,8 @@ namespace PMS105Client
             this.txtPhone.Width = 250;
             this.lblCard.AutoSize = true;
             this.lblCard.Text = "البطاقة";
-            this.numCard.Maximum = uint.MaxValue;
-            this.numCard.Name = "numCard";
-            this.numCard.Width = 250;
+            this.txtCard.Name = "txtCard";
+            this.txtCard.Width = 250;
             this.btnSave.Name = "btnSave";
             this.btnSave.Text = "حفظ";
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
@@ -66,7 +65,7 @@ namespace PMS105Client
         private Label lblPhone;
         private TextBox txtPhone;
         private Label lblCard;
-        private NumericUpDown numCard;
+        private TextBox txtCard;
         private Button btnSave;
         private Label lblMessage;
     }

@@ -22,7 +22,7 @@ namespace PMS105Client
             txtFirstName.Text = node.first_name;
             txtLastName.Text = node.last_name;
             txtPhone.Text = node.phone;
-            numCard.Value = node.card;
+            txtCard.Text = node.card.ToString();
         }
 
         private void FrmMemberData_Load(object sender, EventArgs e)
@@ -46,7 +46,8 @@ namespace PMS105Client
             member.first_name = txtFirstName.Text;
             member.last_name = txtLastName.Text;
             member.phone = txtPhone.Text;
-            member.card = (uint)numCard.Value;
+            uint.TryParse(txtCard.Text, out uint card);
+            member.card = card;
             FrmMain.session.SaveMember(member, this.Reply(r =>
             {
                 // A reply without a member leaves it new, which the caller reports as a failure.

@@ -256,20 +256,19 @@ namespace PMS105Client.Tests
                 var credits = Field<DataGridView>(members, "gridCredits");
                 Until(() => grid.Rows.Count > 0);
                 grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => ((MemberNode)r.DataBoundItem).card == 77).Cells[0];
-                var amount = Field<NumericUpDown>(members, "numAmount");
-
+                
                 var sent = Session.DialCount;
                 Click(members, "btnAddCredit");
                 Assert.Equal(sent, Session.DialCount);
                 Assert.Equal("أدخل المبلغ", Text(members, "lblMessage"));
 
-                amount.Value = 100;
+                SetText(members, "txtAmount", "100");
                 Click(members, "btnAddCredit");
                 Until(() => credits.Rows.Count == 1);
-                amount.Value = 30;
+                SetText(members, "txtAmount", "30");
                 Click(members, "btnPay");
                 Until(() => ((GVCreditNode)credits.Rows[0].DataBoundItem).paid == 30);
-                amount.Value = 20;
+                SetText(members, "txtAmount", "20");
                 Click(members, "btnPay");
                 Until(() => ((GVCreditNode)credits.Rows[0].DataBoundItem).paid == 50);
                 Click(members, "btnPayments");
@@ -304,7 +303,7 @@ namespace PMS105Client.Tests
             {
                 var cards = ShownCards();
                 SaveCard(cards, 501, new DateTime(2027, 1, 1), new DateTime(2027, 1, 31), "تم حفظ البطاقة 501");
-                Field<NumericUpDown>(cards, "numCard").Value = 501;
+                SetText(cards, "txtCard", "501");
                 Click(cards, "btnFind");
                 Until(() => Text(cards, "lblMessage").StartsWith("501  Holder 501"));
             });
