@@ -25,7 +25,7 @@ namespace PMS105Client.Tests
         }
 
         [Fact]
-        public void Login_dialog_reads_the_rights_of_the_user_and_logout_clears_the_token()
+        public void Login_dialog_reads_the_rights_an_unknown_token_asks_for_relogin_and_logout_clears_the_token()
         {
             Run(() =>
             {
@@ -36,6 +36,14 @@ namespace PMS105Client.Tests
                 SetText(login, "txtPassword", "admin");
                 Click(login, "btnLogin");
                 Until(() => login.AUTHO_CASHIER_TELLER && login.AUTHO_EDIT_USERS && login.AUTHO_SETTINGS_PANEL && login.AUTHO_GATES);
+
+                var relogin = false;
+                PMSProtocolEvent onRelogin = (req, res) => relogin = true;
+                Session.OnRelogin += onRelogin;
+                Server.tokens.Clear();
+                Session.Refresh();
+                Until(() => relogin);
+                Session.OnRelogin -= onRelogin;
 
                 AwaitLogin(() => Session.Logout());
                 Assert.False(login.IsAuthenticated);
@@ -143,14 +151,16 @@ namespace PMS105Client.Tests
             Run(() =>
             {
                 LoginAs("admin", "admin");
+                var status = new CtrlServerStatus();
+                SetField(status, "session", Session);
+                var refresh = Field<ToolStripButton>(status, "tsbtnRefresh");
                 Server.state = "controller offline";
-                Session.Refresh();
+                refresh.PerformClick();
                 Until(() => Session.ServerError);
                 Server.state = "ok";
-                Session.Refresh();
+                refresh.PerformClick();
                 Until(() => !Session.ServerError);
 
-                var status = new CtrlServerStatus();
                 var client = new WSClient();
                 SetField(status, "session", client);
                 status.UpdateInfSafe();
