@@ -14,6 +14,16 @@ namespace PMS105Client
             => (tab.Parent as TabControl)?.TabPages.Remove(tab);
 
         /// <summary>
+        /// Runs load each time the control is shown, as when its tab is chosen.
+        /// </summary>
+        public static void LoadWhenShown(this Control control, Action load)
+            => control.VisibleChanged += (sender, e) =>
+            {
+                if (control.Visible)
+                    load();
+            };
+
+        /// <summary>
         /// Makes a column for each browsable property of the node once, so that a new DataSource keeps them:
         /// Mono's DataGridView fails in a resize after it generates columns for a DataSource.
         /// </summary>

@@ -16,11 +16,7 @@ namespace PMS105Client
 
         public void Init()
         {
-            VisibleChanged += (sender, e) =>
-            {
-                if (Visible)
-                    LoadCards();
-            };
+            this.LoadWhenShown(LoadCards);
             gridCards.SelectionChanged += (sender, e) => pgCard.SelectedObject = gridCards.CurrentRow?.DataBoundItem;
         }
 

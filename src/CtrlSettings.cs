@@ -13,11 +13,7 @@ namespace PMS105Client
 
         public void Init()
         {
-            VisibleChanged += (sender, e) =>
-            {
-                if (Visible)
-                    FrmMain.session.GetConfigs(this.Reply(r => pgConfigs.SelectedObject = r.response.JsonParse<PMSConfigs>()));
-            };
+            this.LoadWhenShown(() => FrmMain.session.GetConfigs(this.Reply(r => pgConfigs.SelectedObject = r.response.JsonParse<PMSConfigs>())));
         }
 
         PMSProtocolEvent ShowAnswer

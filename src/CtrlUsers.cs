@@ -16,11 +16,7 @@ namespace PMS105Client
 
         public void Init()
         {
-            VisibleChanged += (sender, e) =>
-            {
-                if (Visible)
-                    LoadUsers();
-            };
+            this.LoadWhenShown(LoadUsers);
             gridUsers.SelectionChanged += (sender, e) => pgUser.SelectedObject = gridUsers.CurrentRow?.DataBoundItem;
         }
 
