@@ -115,11 +115,13 @@ namespace PmsServer
         T Body<T>(PMSProtocol req)
             => JsonConvert.DeserializeObject<T>(req.request);
 
-        long Keep<T>(List<T> list, T node, long id, Func<T, bool> same)
+        long NewId(long id)
+            => id == 0 ? ++lastId : id;
+
+        void Keep<T>(List<T> list, T node, Func<T, bool> same)
         {
             list.RemoveAll(n => same(n));
             list.Add(node);
-            return id == 0 ? ++lastId : id;
         }
 
         public PMSProtocol Answer(PMSProtocol req, Action<string> push)
@@ -169,7 +171,7 @@ namespace PmsServer
                     break;
                 case "saveuser":
                     var savedUser = Body<UserNode>(req);
-                    Keep(users, savedUser, 1, u => u.user_name == savedUser.user_name);
+                    Keep(users, savedUser, u => u.user_name == savedUser.user_name);
                     answer = savedUser;
                     break;
                 case "getmembers":
@@ -180,7 +182,8 @@ namespace PmsServer
                     break;
                 case "savemember":
                     var member = Body<MemberNode>(req);
-                    member.id = Keep(members, member, member.id, m => m.id == member.id);
+                    member.id = NewId(member.id);
+                    Keep(members, member, m => m.id == member.id);
                     answer = member;
                     break;
                 case "getcredits":
@@ -189,7 +192,8 @@ namespace PmsServer
                 case "savecredit":
                     var credit = Body<GVCreditNode>(req);
                     credit.date = DateTime.Now;
-                    credit.id = Keep(credits, credit, credit.id, c => c.id == credit.id);
+                    credit.id = NewId(credit.id);
+                    Keep(credits, credit, c => c.id == credit.id);
                     answer = credit;
                     break;
                 case "paycredit":
@@ -209,7 +213,8 @@ namespace PmsServer
                     break;
                 case "savercard":
                     var rcard = Body<ReservedCardNode>(req);
-                    rcard.id = Keep(rcards, rcard, rcard.id, r => r.id == rcard.id);
+                    rcard.id = NewId(rcard.id);
+                    Keep(rcards, rcard, r => r.id == rcard.id);
                     answer = rcard;
                     break;
                 case "is_reserved_intersected":
