@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using Newtonsoft.Json;
 
 namespace PMS105CL
 {
@@ -34,7 +33,7 @@ namespace PMS105CL
     public static class Configs
     {
         public static T Load<T>(string file)
-            => JsonConvert.DeserializeObject<T>(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file)));
+            => File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file)).JsonParse<T>();
 
         public static ClientConfig LoadClient()
             => Load<ClientConfig>("client.json");

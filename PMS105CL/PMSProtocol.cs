@@ -33,10 +33,10 @@ namespace PMS105CL
 
         [JsonIgnore]
         public string Message
-            => JsonConvert.SerializeObject(this);
+            => this.JsonStringfy();
 
         public static PMSProtocol Analyze(string message)
-            => JsonConvert.DeserializeObject<PMSProtocol>(message);
+            => message.JsonParse<PMSProtocol>();
 
         public void Reply(PMSProtocol req, PMSProtocol res)
         {

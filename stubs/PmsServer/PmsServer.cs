@@ -4,7 +4,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Newtonsoft.Json;
 using PMS105CL;
 using PMS105CL.Provider.Nodes;
 using WebSocketSharp;
@@ -113,7 +112,7 @@ namespace PmsServer
         }
 
         T Body<T>(PMSProtocol req)
-            => JsonConvert.DeserializeObject<T>(req.request);
+            => req.request.JsonParse<T>();
 
         long NewId(long id)
             => id == 0 ? ++lastId : id;
