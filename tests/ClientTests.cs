@@ -232,23 +232,73 @@ namespace PMS105Client.Tests
         }
 
         [Fact]
-        public void A_member_saved_from_the_member_form_is_listed()
+        public void F4_at_the_cashier_saves_a_new_member_and_selects_the_members_tab()
         {
             Run(() =>
             {
-                LoginAs("admin", "admin");
-                var form = new FrmMemberData(new CashierNode { card = 4455 });
-                form.Show();
-                SetText(form, "txtFirstName", "Sara");
-                Click(form, "btnSave");
-                Until(() => form.saved);
-                Assert.False(form.member.IsNew);
+                LoginAs("*", "*");
+                // FrmMain's Load opens the login dialog, and F4 the member form, each modally; the timer fills them in.
+                var handled = new HashSet<Form>();
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && handled.Add(f)).ToList())
+                        if (form is FrmLogin)
+                        {
+                            SetText(form, "txtUser", "admin");
+                            SetText(form, "txtPassword", "admin");
+                            Click(form, "btnLogin");
+                        }
+                        else if (form is FrmMemberData)
+                        {
+                            SetText(form, "txtFirstName", "Sara");
+                            Click(form, "btnSave");
+                        }
+                        else if (!(form is FrmMain))
+                            form.Close();
+                };
+                // The window's handlers on the session are dropped afterwards, so no later login opens its licence dialog.
+                var handlers = typeof(WSClient).GetFields().Where(f => f.FieldType.IsSubclassOf(typeof(Delegate))).ToDictionary(f => f, f => f.GetValue(Session));
+                timer.Start();
+                var main = new FrmMain();
+                try
+                {
+                    main.Show();
+                    var cashier = Field<CtrlCashier>(main, "ctrlCashier");
+                    "4455".ToList().ForEach(cashier.HandleTextInput);
+                    cashier.HandleShortcut(Keys.F4);
 
-                var members = Shown(new CtrlMembers());
-                members.Init();
-                members.Loadmembers(true);
-                Until(() => Field<DataGridView>(members, "gridMembers").Rows.Cast<DataGridViewRow>()
-                    .Any(r => r.DataBoundItem is MemberNode m && m.card == 4455 && m.first_name == "Sara"));
+                    Assert.Contains(Server.members, m => m.card == 4455 && m.first_name == "Sara");
+                    Assert.Equal("tabMembers", Field<TabControl>(main, "tabMainTabs").SelectedTab.Name);
+                    var members = Field<DataGridView>(Field<CtrlMembers>(main, "ctrlMembers"), "gridMembers");
+                    Until(() => members.Rows.Cast<DataGridViewRow>().Any(r => ((MemberNode)r.DataBoundItem).card == 4455));
+                }
+                finally
+                {
+                    timer.Stop();
+                    foreach (var handler in handlers)
+                        handler.Key.SetValue(Session, handler.Value);
+                }
+            });
+        }
+
+        [Fact]
+        public void A_changed_password_replaces_the_old_one_at_login()
+        {
+            Run(() =>
+            {
+                Server.users.Add(new UserNode { user_name = "clerk", password = "old", edit_password = true });
+                LoginAs("clerk", "old");
+                var password = new FrmPassword();
+                password.Show();
+                SetText(password, "txtPassword", "new");
+                Click(password, "btnSave");
+                Until(() => Text(password, "lblMessage") == "تم حفظ كلمة المرور");
+
+                LoginAs("clerk", "old");
+                Assert.False(Session.IsAuthenticated);
+                LoginAs("clerk", "new");
+                Assert.True(Session.IsAuthenticated);
             });
         }
 
