@@ -1,6 +1,7 @@
 using PMS105CL.Provider.Nodes;
 using PMS105CL;
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using System.Timers;
@@ -55,8 +56,9 @@ namespace PMS105Client
         public string LicenseStatement { get; private set; }
         public string LicenseRequest { get; private set; }
 
-        private Dictionary<string, PMSProtocol> sessionsDic
-             = new Dictionary<string, PMSProtocol>();
+        // The socket's thread, the heartbeat timer and the UI all add and remove sessions.
+        private IDictionary<string, PMSProtocol> sessionsDic
+             = new ConcurrentDictionary<string, PMSProtocol>();
 
         WebSocket ws;
 
@@ -165,7 +167,7 @@ namespace PMS105Client
             {
                 dialCount++;
                 dialSize += m.Length;
-                ws.Send(m);
+                ws?.Send(m);
                 return 0;
             };
 
@@ -298,6 +300,8 @@ namespace PMS105Client
                     }
                 };
                 ws.Connect();
+                // A failed connect never raises OnOpen; the heartbeat keeps trying.
+                StartHeartBeat();
             }
         }
 
@@ -449,7 +453,7 @@ namespace PMS105Client
             {
                 dialCount++;
                 dialSize += m.Length;
-                ws.Send(m);
+                ws?.Send(m);
                 return 0;
             };
 

@@ -21,6 +21,16 @@ namespace PMS105Client.Tests
                 Session.OnConnected += () => connected = true;
                 Session.Connect();
                 Until(() => connected && Session.IsConnected);
+
+                // A connect that fails leaves the heartbeat running, and it connects once the server answers.
+                var url = Field<string>(Session, "svcUrl");
+                Session.Disconnect();
+                SetField(Session, "svcUrl", url + "-missing");
+                Session.Connect();
+                Assert.False(Session.IsConnected);
+                SetField(Session, "svcUrl", url);
+                SetField(Session, "beatElapsed", Field<long>(Session, "timeout"));
+                Until(() => Session.IsConnected);
             });
         }
 
