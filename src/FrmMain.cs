@@ -129,8 +129,8 @@ namespace PMS105Client
 		}
 
 		/// <summary>
-		/// The socket may raise this event off the UI thread. Invoke is used only while the form is
-		/// visible; otherwise the action runs on the calling thread.
+		/// The socket may raise this event off the UI thread. Invoke is used once the form has a
+		/// handle; before that the action runs on the calling thread.
 		/// </summary>
 		private void OnRelogin(PMSProtocol req, PMSProtocol res)
 		{
@@ -138,7 +138,7 @@ namespace PMS105Client
 			{
 				ShowUnauthenticatedMode();
 			};
-			if (Visible)
+			if (IsHandleCreated)
 				Invoke(act);
 			else
 				act();
@@ -221,6 +221,7 @@ namespace PMS105Client
             var frm = new FrmMemberData(cashier);
             frm.ShowDialog(this);
             var member = frm.member;
+            frm.Dispose();
             if (frm.saved)
             {
                 // A save that returns with a member still marked new is reported as a failure, and
@@ -230,8 +231,10 @@ namespace PMS105Client
                     MessageBox.Show("لم نتمكن من حفظ البيانات");
                     return;
                 }
-                // Switching to this page raises Selected, which reloads the member list.
-                tabMainTabs.SelectTab(tabMembers);
+                // Switching to this page raises Selected, which reloads the member list. A user
+                // without the members right has no such page.
+                if (tabMainTabs.TabPages.Contains(tabMembers))
+                    tabMainTabs.SelectTab(tabMembers);
                 MessageBox.Show("تم حفظ بيانات العضو: " + member.first_name);
             }
         }

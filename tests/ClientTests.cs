@@ -282,6 +282,21 @@ namespace PMS105Client.Tests
                     Assert.Equal("tabMembers", Field<TabControl>(main, "tabMainTabs").SelectedTab.Name);
                     var members = Field<DataGridView>(Field<CtrlMembers>(main, "ctrlMembers"), "gridMembers");
                     Until(() => members.Rows.Cast<DataGridViewRow>().Any(r => ((MemberNode)r.DataBoundItem).card == 4455));
+
+                    // A cashier without the members right has no members page to switch to.
+                    Server.users.Add(new UserNode { user_name = "cashier", password = "c", cashier_teller = true });
+                    var login = FrmMain.login;
+                    Call(login, "CreateHandle");
+                    handled.Clear();
+                    SetText(login, "txtUser", "cashier");
+                    SetText(login, "txtPassword", "c");
+                    Click(login, "btnLogin");
+                    Until(() => login.AUTHO_CASHIER_TELLER && !login.AUTHO_EDIT_MEMBERS);
+                    Call(main, "ShowAuthenticatedMode");
+                    cashier.HandleShortcut(Keys.F5);
+                    "4466".ToList().ForEach(cashier.HandleTextInput);
+                    cashier.HandleShortcut(Keys.F4);
+                    Assert.Contains(Server.members, m => m.card == 4466);
                 }
                 finally
                 {
