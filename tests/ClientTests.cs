@@ -283,7 +283,8 @@ namespace PMS105Client.Tests
                     var members = Field<DataGridView>(Field<CtrlMembers>(main, "ctrlMembers"), "gridMembers");
                     Until(() => members.Rows.Cast<DataGridViewRow>().Any(r => ((MemberNode)r.DataBoundItem).card == 4455));
 
-                    // A cashier without the members right has no members page to switch to.
+                    // A cashier without the members right has no members page to switch to. The licence dialog
+                    // after this login is the same form as before, so the forms are handled again.
                     Server.users.Add(new UserNode { user_name = "cashier", password = "c", cashier_teller = true });
                     var login = FrmMain.login;
                     Call(login, "CreateHandle");
