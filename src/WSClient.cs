@@ -378,7 +378,7 @@ namespace PMS105Client
             if (heartBeatTimer != null)
                 return;
 
-            var beatStep = (long)3;
+            long beatStep = 3;
             heartBeatTimer = new System.Timers.Timer(beatStep * 1000);
 
             heartBeatTimer.Elapsed += (source, arg) =>
