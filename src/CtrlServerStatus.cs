@@ -82,9 +82,9 @@ namespace PMS105Client
             this.Verify(VERIFICATION_STATE.NONE_MSG);
         }
 
-        void Verify(VERIFICATION_STATE the_none = VERIFICATION_STATE.NONE)
+        void Verify(VERIFICATION_STATE state = VERIFICATION_STATE.NONE)
         {
-            this.verificationState = the_none;
+            this.verificationState = state;
             this.session.Verify();
         }
 
@@ -240,8 +240,8 @@ namespace PMS105Client
         }
 
         void ProcessHeart() {
-            Heart the_heart = (Heart)tsbBeat.Tag;
-            if (the_heart.IsUp)
+            Heart heart = (Heart)tsbBeat.Tag;
+            if (heart.IsUp)
             {
                 tsbBeat.Image = Properties.Resources.heart_s_l;
             }
@@ -250,7 +250,7 @@ namespace PMS105Client
                 tsbBeat.Image = Properties.Resources.heart;
                 UpdateInfSafe();
             }
-            the_heart.Beat();
+            heart.Beat();
         }
 
         private void OnServerError()

@@ -81,8 +81,8 @@ namespace PMS105Client
 			this.tabMainTabs.SelectedIndex = 0;
 			this.tabMainTabs.Size = new System.Drawing.Size(1104, 748);
 			this.tabMainTabs.TabIndex = 0;
-			this.tabMainTabs.Selected += new System.Windows.Forms.TabControlEventHandler(this.tabForUsers_Selected);
-			this.tabMainTabs.TabIndexChanged += new System.EventHandler(this.tabForUsers_TabIndexChanged);
+			this.tabMainTabs.Selected += new System.Windows.Forms.TabControlEventHandler(this.tabMainTabs_Selected);
+			this.tabMainTabs.TabIndexChanged += new System.EventHandler(this.tabMainTabs_TabIndexChanged);
 			// 
 			// tabCashier
 			// 

@@ -202,12 +202,12 @@ namespace PMS105Client
             SetTabFocus("tabCashier");
         }
 
-        private void tabForUsers_TabIndexChanged(object sender, EventArgs e)
+        private void tabMainTabs_TabIndexChanged(object sender, EventArgs e)
         {
             SetTabFocus("tabCashier");
         }
 
-        private void tabForUsers_Selected(object sender, TabControlEventArgs e)
+        private void tabMainTabs_Selected(object sender, TabControlEventArgs e)
         {
             if (e.TabPage == null) return;
             if (e.TabPage.Name == "tabCashier") { ctrlCashier.SetFocus(); }
