@@ -82,9 +82,9 @@ namespace PMS105Client
             this.Verify(VERIFICATION_STATE.NONE_MSG);
         }
 
-        void Verify(VERIFICATION_STATE state = VERIFICATION_STATE.NONE)
+        void Verify(VERIFICATION_STATE the_none = VERIFICATION_STATE.NONE)
         {
-            this.verificationState = state;
+            this.verificationState = the_none;
             this.session.Verify();
         }
 
