@@ -42,9 +42,7 @@ namespace PMS105Client.Tests
                 LoginAs("*", "*");
                 var login = FrmMain.login;
                 Call(login, "CreateHandle");
-                SetText(login, "txtUser", "admin");
-                SetText(login, "txtPassword", "admin");
-                Click(login, "btnLogin");
+                SubmitLogin(login, "admin", "admin");
                 Until(() => login.AUTHO_CASHIER_TELLER && login.AUTHO_EDIT_USERS && login.AUTHO_SETTINGS_PANEL && login.AUTHO_GATES);
 
                 var relogin = false;
@@ -74,9 +72,7 @@ namespace PMS105Client.Tests
                 LoginAs("admin", "admin");
                 var sent = Session.DialCount;
                 var login = FrmMain.login;
-                SetText(login, "txtUser", "admin");
-                SetText(login, "txtPassword", "");
-                Click(login, "btnLogin");
+                SubmitLogin(login, "admin", "");
                 var member = new FrmMemberData(new CashierNode { card = 55 });
                 Click(member, "btnSave");
                 var cashier = new CtrlCashier();
@@ -117,9 +113,7 @@ namespace PMS105Client.Tests
 
                 var login = FrmMain.login;
                 Call(login, "CreateHandle");
-                SetText(login, "txtUser", "teller");
-                SetText(login, "txtPassword", "t1");
-                Click(login, "btnLogin");
+                SubmitLogin(login, "teller", "t1");
                 Until(() => login.AUTHO_CASHIER_TELLER);
                 Assert.False(login.AUTHO_EDIT_USERS);
 
@@ -255,9 +249,7 @@ namespace PMS105Client.Tests
                     foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && handled.Add(f)).ToList())
                         if (form is FrmLogin)
                         {
-                            SetText(form, "txtUser", "admin");
-                            SetText(form, "txtPassword", "admin");
-                            Click(form, "btnLogin");
+                            SubmitLogin(form, "admin", "admin");
                         }
                         else if (form is FrmMemberData)
                         {
@@ -289,9 +281,7 @@ namespace PMS105Client.Tests
                     var login = FrmMain.login;
                     Call(login, "CreateHandle");
                     handled.Clear();
-                    SetText(login, "txtUser", "cashier");
-                    SetText(login, "txtPassword", "c");
-                    Click(login, "btnLogin");
+                    SubmitLogin(login, "cashier", "c");
                     Until(() => login.AUTHO_CASHIER_TELLER && !login.AUTHO_EDIT_MEMBERS);
                     Call(main, "ShowAuthenticatedMode");
                     cashier.HandleShortcut(Keys.F5);

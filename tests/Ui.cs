@@ -83,6 +83,13 @@ namespace PMS105Client.Tests
             AwaitLogin(() => Session.Login(user, password));
         }
 
+        public static void SubmitLogin(object login, string user, string password)
+        {
+            SetText(login, "txtUser", user);
+            SetText(login, "txtPassword", password);
+            Click(login, "btnLogin");
+        }
+
         public static T Field<T>(object owner, string name)
             => (T)owner.GetType().GetField(name, Members).GetValue(owner);
 
